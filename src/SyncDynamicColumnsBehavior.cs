@@ -42,7 +42,7 @@ namespace DynamicObjectTests
     {
       Grid!.Unloaded -= OnGridUnloaded;
       Grid.Loaded -= OnGridLoaded;
-      UpdateIsSynchronizationActive();
+      UpdateIsSynchronizationActive(isDetaching: true);
       base.OnDetaching();
     }
 
@@ -54,9 +54,9 @@ namespace DynamicObjectTests
     /// Sync runs only with an attached, loaded grid and a non-null collection; acting just on a
     /// state change keeps the event subscribed at most once.
     /// </summary>
-    private void UpdateIsSynchronizationActive()
+    private void UpdateIsSynchronizationActive(bool isDetaching = false)
     {
-      var isSynchronizationActive = ((Grid is not null) && Grid.IsLoaded && (DynamicColumns is not null));
+      var isSynchronizationActive = (!isDetaching && (Grid is not null) && Grid.IsLoaded && (DynamicColumns is not null));
       if (isSynchronizationActive != _isSynchronizationActive)
       {
         _isSynchronizationActive = isSynchronizationActive;
