@@ -52,18 +52,18 @@ namespace DynamicObjectTests
 
     /// <summary>
     /// Sync runs only with an attached, loaded grid and a non-null collection; acting just on a
-    /// state change keeps the event subscribed at most once.
+    /// change of state or of the collection keeps the event subscribed at most once.
     /// </summary>
     private void UpdateIsSynchronizationActive(bool isDetaching = false)
     {
       var isSynchronizationActive = (!isDetaching && (Grid is not null) && Grid.IsLoaded && (DynamicColumns is not null));
-      if (isSynchronizationActive != _isSynchronizationActive)
+      if (isSynchronizationActive != _isSynchronizationActive || (isSynchronizationActive && DynamicColumns != _synchronizedColumns))
       {
+        if (_isSynchronizationActive)
+          this.Deactivate();
         _isSynchronizationActive = isSynchronizationActive;
         if (isSynchronizationActive)
           this.Activate();
-        else
-          this.Deactivate();
       }
     }
 
