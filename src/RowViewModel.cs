@@ -54,7 +54,7 @@ namespace DynamicObjectTests
             if (cellViewModel is null)
             {
                 cellViewModel = new CellViewModel(value);
-                _cells.Add(columnUniqueName, cellViewModel!);
+                _cells.Add(columnUniqueName, cellViewModel);
             }
             else
             {
